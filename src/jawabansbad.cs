@@ -1,0 +1,161 @@
+using UnityEngine;
+using System.Collections;
+
+using UnityEngine.SceneManagement;
+using UnityEngine.UI;
+public class jawabansbad : MonoBehaviour
+{
+
+    public bool benar;
+    public GameObject next;
+    public GameObject panel;
+
+    private Animator anim;
+    private Button btn;
+
+    /// <summary>
+    /// These flags are only ever set true here; after levels 1 and 5 are both seen in one run, a
+    /// correct answer raises both TextA and TextE.
+    /// </summary>
+    public static bool levelA;
+    public static bool levelB;
+    public static bool levelC;
+    public static bool levelD;
+    public static bool levelE;
+    public static bool levelF;
+    public bool finalquestion;
+
+    // Use this for initialization
+    void Start()
+    {
+        btn = GetComponent<Button>();
+        anim = GetComponent<Animator>();
+        disabl.penentu = 1;
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        // One gate for every answer button: jawab sets it to 0 and nonaktif raises it again after
+        // one second.
+        if (disabl.penentu > 0)
+        {
+            btn.interactable = true;
+        }
+        else
+        {
+            btn.interactable = false;
+        }
+        if ((Darah.benarseratus >= 1))
+        {
+            Darah.benarseratus = 0;
+            next.SetActive(true);
+            panel.SetActive(false);
+        }
+        if (Darah.pass >= 1)
+        {
+            Darah.pass = 0;
+            next.SetActive(true);
+            panel.SetActive(false);
+        }
+
+        // Each wrong-answer button takes one from benarlima, so a value of 2 hides two of them.
+        if (!benar && Darah.benarlima > 0)
+        {
+            gameObject.SetActive(false);
+            Darah.benarlima--;
+        }
+
+        // The level number comes from perbedaanadventure in this variant.
+        if (perbedaanadventure.inilevelberapa == 1)
+        {
+            levelA = true;
+        }
+        if (perbedaanadventure.inilevelberapa == 2)
+        {
+            levelB = true;
+        }
+        if (perbedaanadventure.inilevelberapa == 3)
+        {
+            levelC = true;
+        }
+        if (perbedaanadventure.inilevelberapa == 4)
+        {
+            levelD = true;
+        }
+        if (perbedaanadventure.inilevelberapa == 5)
+        {
+            levelE = true;
+        }
+        if (perbedaanadventure.inilevelberapa == 6)
+        {
+            levelF = true;
+        }
+    }
+    /// <summary>
+    /// The one-second delay lets the 'benar' or 'salah' animation play before the next panel shows.
+    /// </summary>
+    IEnumerator nonaktif()
+    {
+        yield return new WaitForSeconds(1);
+        disabl.penentu = disabl.penentu + 1;
+        next.SetActive(true);
+        panel.SetActive(false);
+        StopCoroutine("nonaktif");
+    }
+
+    public void jawab()
+    {
+        if (benar)
+        {
+            
+            if (levelA)
+            {
+                perbedaanadventure.TextA++;
+            }
+            if (levelB)
+            {
+                perbedaanadventure.TextB++;
+            }
+            if (levelC)
+            {
+                perbedaanadventure.TextC++;
+            }
+            if (levelD)
+            {
+                perbedaanadventure.TextD++;
+            }
+            if (levelE)
+            {
+                perbedaanadventure.TextE++;
+            }
+            if (levelF)
+            {
+                perbedaanadventure.TextF++;
+            }
+            Darah.bonus++;
+            Darah.nilaiamazing++;
+            anim.SetTrigger("benar");
+            StartCoroutine("nonaktif");
+            disabl.penentu = 0;
+        }
+        else if (finalquestion)
+        {
+            // On the final question a wrong answer costs no life.
+            anim.SetTrigger("salah");
+            StartCoroutine("nonaktif");
+            disabl.penentu = 0;
+        }
+        else
+        {
+            // Darah's Update turns this lost life into the half bar or the game-over panel.
+            Darah.nyawa--;
+            anim.SetTrigger("salah");
+            StartCoroutine("nonaktif");
+            disabl.penentu = 0;
+        }
+        
+        
+    }
+
+}

@@ -1,0 +1,109 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// Shows and saves per-level results for normal mode under keys "Pa" to "Pf", displayed out of 25.
+/// </summary>
+public class perbedaan : MonoBehaviour {
+   public bool lvlsatu;
+   public bool lvldua;
+   public bool lvltiga;
+   public bool lvlempat;
+   public bool lvllima;
+   public bool lvlenam;
+    Text text;
+    public int levelberapa;
+    public static int inilevelberapa;
+    public static int TextA;
+    public static int TextB;
+    public static int TextC;
+    public static int TextD;
+    public static int TextE;
+    public static int TextF;
+	// Use this for initialization
+	void Start () {
+        // Only TextA is reset before loading. The other fields keep their in-memory values as
+        // defaults for missing keys.
+        TextA =0;
+        text = GetComponent<Text>();
+        TextA=PlayerPrefs.GetInt("Pa",TextA);
+        TextB=PlayerPrefs.GetInt("Pb",TextB);
+        TextC=PlayerPrefs.GetInt("Pc",TextC);
+        TextD=PlayerPrefs.GetInt("Pd",TextD);
+        TextE=PlayerPrefs.GetInt("Pe",TextE);
+        TextF=PlayerPrefs.GetInt("Pf",TextF);
+	}
+    void OnDestroy()
+    {
+        // Saving on destroy writes the static values, so a KEMBALIKENOL reset done earlier in the
+        // same scene gets overwritten here.
+        PlayerPrefs.SetInt("Pa",TextA);
+        PlayerPrefs.SetInt("Pb",TextB);
+        PlayerPrefs.SetInt("Pc",TextC);
+        PlayerPrefs.SetInt("Pd",TextD);
+        PlayerPrefs.SetInt("Pe",TextE);
+        PlayerPrefs.SetInt("Pf",TextF);
+    }
+	// Update is called once per frame
+	void Update () {
+        // Publishes this screen's level number for penentuaktiflevel, so the last enabled instance
+        // decides the unlock.
+        inilevelberapa = levelberapa;
+        if (lvlsatu)
+        {
+            // For example, TextA = 12 shows "12 / 25".
+            text.text = string.Empty + TextA+" / 25";
+        }
+        if (lvldua)
+        {
+            text.text = string.Empty + TextB + " / 25";
+        }
+        if (lvltiga)
+        {
+            text.text = string.Empty + TextC + " / 25";
+        }
+        if (lvlempat)
+        {
+            text.text = string.Empty + TextD + " / 25";
+        }
+        if (lvllima)
+        {
+            text.text = string.Empty + TextE + " / 25";
+        }
+        if (lvlenam)
+        {
+            text.text = string.Empty + TextF + " / 25";
+        }
+	}
+    /// <summary>
+    /// Clears the saved score only for the levels whose flags are set. The in-memory static
+    /// counters are left as they are.
+    /// </summary>
+    public void KEMBALIKENOL()
+    {
+        if (lvlsatu)
+        {
+            PlayerPrefs.SetInt("Pa", 0);
+        }
+        if (lvldua)
+        {
+            PlayerPrefs.SetInt("Pb", 0);
+        }
+        if (lvltiga)
+        {
+            PlayerPrefs.SetInt("Pc", 0);
+        }
+        if (lvlempat)
+        {
+            PlayerPrefs.SetInt("Pd", 0);
+        }
+        if (lvllima)
+        {
+            PlayerPrefs.SetInt("Pe", 0);
+        }
+        if (lvlenam)
+        {
+            PlayerPrefs.SetInt("Pf", 0);
+        }
+    }
+}
