@@ -43,16 +43,16 @@ public class menu : MonoBehaviour {
 
 	// Update is called once per frame
 	void Update () {
-	    if(jml >1)
+	    if(jml >0)
         {
             StartCoroutine("kurangin");
         }
         
-        // The first press only increments jml and shows a toast. While jml is above 1, the next
+        // The first press only increments jml and shows a toast. While jml is above 0, the next
         // press shows an ad and quits.
         if(Input.GetKeyDown(KeyCode.Escape))
         {
-            if(jml > 1)
+            if(jml > 0)
             {
                 AdmobVNTIS_Interstitial._showInterstitialImmediately();
                 StartCoroutine("exit");
