@@ -8,13 +8,13 @@ using UnityEngine.UI;
 public static class Scenes
 {
     // A mode's select scene, the prefix of its level scenes, and its own classes.
-    record Mode(string select, string play, Type level, Type perbedaan);
+    record Mode(string select, string play, Type level, Type perbedaan, Type jawaban, Type unlock);
 
     static readonly Mode[] modes =
     {
-        new Mode("levels", "normal", typeof(level), typeof(perbedaan)),
-        new Mode("adventure", "adventure", typeof(leveladventure), typeof(perbedaanadventure)),
-        new Mode("gold", "gold", typeof(levelgold), typeof(perbedaangold)),
+        new Mode("levels", "normal", typeof(level), typeof(perbedaan), typeof(jawabansb), typeof(penentuaktiflevel)),
+        new Mode("adventure", "adventure", typeof(leveladventure), typeof(perbedaanadventure), typeof(jawabansbad), typeof(penentuaktiflevelad)),
+        new Mode("gold", "gold", typeof(levelgold), typeof(perbedaangold), typeof(jawabangold), typeof(penentugold)),
     };
 
     // The flag of each level number, as the level and perbedaan classes name them.
@@ -28,6 +28,14 @@ public static class Scenes
         foreach (var mode in modes)
         {
             SceneManager.Register(mode.select, () => Select(mode));
+        }
+        foreach (var mode in modes)
+        {
+            for (int n = 1; n <= 6; n++)
+            {
+                int number = n;
+                SceneManager.Register(mode.play + n, () => Quiz(mode, number));
+            }
         }
         SceneManager.Register("ads", Ads);
     }
@@ -66,6 +74,11 @@ public static class Scenes
         Obj("facebook", new Button { onClick = buttons.Facebook });
         Obj("banner", new AdmobVNTIS());
         Obj("interstitial", new AdmobVNTIS_Interstitial());
+        var normal = new perbedaan { lvlsatu = true, lvldua = true, lvltiga = true, lvlempat = true, lvllima = true, lvlenam = true };
+        var adventure = new perbedaanadventure { lvlsatu = true, lvldua = true, lvltiga = true, lvlempat = true, lvllima = true, lvlenam = true };
+        var gold = new perbedaangold { lvlsatu = true, lvldua = true, lvltiga = true, lvlempat = true, lvllima = true, lvlenam = true };
+        Off(Obj("progress", normal, adventure, gold));
+        Obj("reset", new Button { onClick = () => { normal.KEMBALIKENOL(); adventure.KEMBALIKENOL(); gold.KEMBALIKENOL(); } });
     }
 
     static void Select(Mode mode)
@@ -80,6 +93,53 @@ public static class Scenes
             Obj("result" + n, new Text(), Script(mode.perbedaan, flags[n], true));
         }
         Obj("back", new Animator(), new backbtn { gantiscenes = "menu" });
+    }
+
+    // Level n of a mode: three questions of four answers, a right one first.
+    static void Quiz(Mode mode, int n)
+    {
+        Obj("level", new Text(), Script(mode.perbedaan, "levelberapa", n, flags[n], true));
+        Obj("gate", new disabl());
+        var lives = Obj("lives", new Image());
+        Obj("time", new Text(), new waktutext());
+        Obj("gauge", new Image(), new waktu());
+        Obj("score", new Text(), new score { scored = true });
+        Obj("intro", new Animator(), new backonly());
+        var darah = new Darah();
+        Obj("pass", new Button { onClick = darah.PASSbtn });
+        Obj("sure", new Button { onClick = darah.BENERSERATUSbtn });
+        Obj("fifty", new Button { onClick = darah.LimavLima });
+        Obj("heal", new Button { onClick = darah.RECODARAH });
+        var bonus = Off(Obj("bonus", Label("+50"), new hilangdetik { dapettambahan = true, dapetscore = true }));
+        var questions = new[] { Obj("q1"), Off(Obj("q2")), Off(Obj("q3")) };
+        var gameover = Off(Obj("gameover"));
+        var finish = Off(Obj("finish"));
+        for (int q = 0; q < 3; q++)
+        {
+            foreach (var answer in "abcd")
+            {
+                var jawaban = Script(mode.jawaban, "benar", answer == 'a', "next", q < 2 ? questions[q + 1] : finish, "panel", questions[q], "finalquestion", q == 2);
+                var click = (Action)Delegate.CreateDelegate(typeof(Action), jawaban, "jawab");
+                if (answer == 'a')
+                {
+                    click += () => bonus.SetActive(true);
+                }
+                Obj(questions[q], questions[q].name + answer, new Button { onClick = click }, Label(answer.ToString()), new Animator(), jawaban);
+            }
+        }
+        lives.AddComponent(darah).gameover = gameover;
+
+        var buttons = new menu { sceneganti = mode.select };
+        gameover.AddComponent(new Animator());
+        gameover.AddComponent(new tampil());
+        gameover.AddComponent(buttons);
+        Obj(gameover, "retry", new Button { onClick = buttons.RetryChallange });
+        Obj(gameover, "exit", new Button { onClick = buttons.gantiScene });
+
+        var klik = new klikscene { scenenya = mode.select };
+        Obj(finish, "unlock", Script(mode.unlock));
+        Obj(finish, "done", new Button { onClick = klik.gantiScene }, Label("Done"), new detekincre(), Level(mode, n + 1), klik);
+        Obj(finish, "total", new Text(), new ScoreSementara());
     }
 
     static void Ads()

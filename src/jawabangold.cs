@@ -14,8 +14,8 @@ public class jawabangold : MonoBehaviour
     private Button btn;
 
     /// <summary>
-    /// These flags are only ever set true here; after levels 1 and 3 are both seen in one run, a
-    /// correct answer raises both TextA and TextC.
+    /// Start clears these flags and Update sets the one of the level being played, so a correct
+    /// answer raises only that level's count, even after other levels in the same run.
     /// </summary>
     public static bool levelA;
     public static bool levelB;
@@ -31,6 +31,7 @@ public class jawabangold : MonoBehaviour
         btn = GetComponent<Button>();
         anim = GetComponent<Animator>();
         disabl.penentu = 1;
+        levelA = levelB = levelC = levelD = levelE = levelF = false;
     }
 
     // Update is called once per frame

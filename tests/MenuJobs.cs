@@ -56,26 +56,30 @@ public class MenuJobs : Player
     }
 
     [Fact]
-    public void Escape_in_a_select_scene_goes_back_to_menu_a_second_later()
+    public void Escape_goes_back_to_menu_from_a_select_scene_and_hides_a_levels_intro()
     {
         var screens = Screens("levels", "key Escape", "show", "wait 1", "show");
         Assert.Contains("back: trigger ganti", screens[0]);
         Assert.StartsWith("menu", screens[1]);
+        screens = Screens("normal1", "key Escape", "show", "wait 1", "show");
+        Assert.Contains("intro: trigger hide", screens[0]);
+        Assert.DoesNotContain("intro", screens[1]);
     }
 
     [Theory]
-    [InlineData("levels", "level", "Pb", "/ 25")]
-    [InlineData("adventure", "advent", "PerbedaADb", "/ 25")]
-    [InlineData("gold", "gold", "perbedaGDb", "/ 15")]
-    public void Select_opens_the_saved_levels_and_shows_the_saved_counts(string select, string unlock, string count, string outOf)
+    [InlineData("levels", "level", "Pb", "/ 25", "normal3")]
+    [InlineData("adventure", "advent", "PerbedaADb", "/ 25", "adventure3")]
+    [InlineData("gold", "gold", "perbedaGDb", "/ 15", "gold3")]
+    public void Select_opens_the_saved_levels_and_shows_the_saved_counts(string select, string unlock, string count, string outOf, string level3)
     {
         Saved(unlock + "\tint\t3", count + "\tint\t4");
-        var output = Play(select, "wait 0.1", "show", "click level4");
+        var output = Play(select, "wait 0.1", "show", "click level4", "click level3", "show", "wait 1", "show");
         Assert.Contains("level3: button on, \"Level 3\" color 0.5,0.5,0.5,1\n", output);
         Assert.Contains("level4: button off, \"Level 4\" color 0.5,0.5,0.5,0.5\n", output);
         Assert.Contains("result2: \"4 " + outOf + "\"", output);
         Assert.Contains("result3: \"0 " + outOf + "\"", output);
-        Assert.EndsWith("level4 is off\n", output);
+        Assert.Contains("level4 is off\n== " + select, output);
+        Assert.Contains("== " + level3 + "\n", output);
     }
 
     [Fact]
