@@ -17,6 +17,9 @@ public static class Scenes
         new Mode("gold", "gold", typeof(levelgold), typeof(perbedaangold), typeof(jawabangold), typeof(penentugold)),
     };
 
+    // The page that tells the game it is online, on this machine.
+    static readonly string onlinePage = Environment.GetEnvironmentVariable("ONLINE_PAGE") ?? "http://localhost:8000/";
+
     // The flag of each level number, as the level and perbedaan classes name them.
     static readonly string[] flags = { null, "lvlsatu", "lvldua", "lvltiga", "lvlempat", "lvllima", "lvlenam" };
 
@@ -135,6 +138,15 @@ public static class Scenes
         gameover.AddComponent(buttons);
         Obj(gameover, "retry", new Button { onClick = buttons.RetryChallange });
         Obj(gameover, "exit", new Button { onClick = buttons.gantiScene });
+        var online = Obj(gameover, "online");
+        var watchad = Off(Obj(gameover, "watchad"));
+        var recovery = new buttonRecoveryADS();
+        recovery.recoverASLI = Off(Obj(watchad, "adready", new Button { onClick = recovery.Recoverklik }));
+        watchad.AddComponent(recovery);
+        online.AddComponent(new buttonrecover { aktifin = watchad, alamat = onlinePage });
+        var rerecover = Obj(gameover, "rerecover");
+        var revive = Off(Obj(gameover, "revive", new Button { onClick = () => { darah.RECODARAH(); gameover.SetActive(false); } }));
+        rerecover.AddComponent(new ReRecover { recoman = revive });
 
         var klik = new klikscene { scenenya = mode.select };
         Obj(finish, "unlock", Script(mode.unlock));

@@ -7,11 +7,12 @@ using System.Net;
 public class buttonrecover : MonoBehaviour
 {
     public GameObject aktifin;
+    public string alamat = "http://google.com";
 	void Start ()
 	{
         // The request runs synchronously inside Start; the 30 s activation starts only if the
         // marker is in the first 80 characters.
-        string htmlCode = GetHtmlFromUri("http://google.com");
+        string htmlCode = GetHtmlFromUri(alamat);
         if (htmlCode.Contains("schema.org/WebPage"))
         {
 

@@ -2,6 +2,8 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using Xunit;
 
 // Plays the game through the example host as a player would, in a folder of its own, so that
@@ -9,6 +11,10 @@ using Xunit;
 public abstract class Player : IDisposable
 {
     readonly string folder = Directory.CreateTempSubdirectory("quiz").FullName;
+
+    // Where the game asks whether it is online: a loopback port that nothing answers on, unless
+    // the test serves a page there.
+    protected readonly string onlinePage = "http://127.0.0.1:" + FreePort() + "/";
 
     public void Dispose()
     {
@@ -21,6 +27,7 @@ public abstract class Player : IDisposable
         var start = new ProcessStartInfo("dotnet") { WorkingDirectory = folder, RedirectStandardInput = true, RedirectStandardOutput = true };
         start.ArgumentList.Add(Path.Combine(AppContext.BaseDirectory, "Example.dll"));
         start.ArgumentList.Add(scene);
+        start.Environment["ONLINE_PAGE"] = onlinePage;
         using var game = Process.Start(start);
         game.StandardInput.Write(string.Join("\n", commands) + "\n");
         game.StandardInput.Close();
@@ -34,6 +41,15 @@ public abstract class Player : IDisposable
     protected string[] Screens(string scene, params string[] commands)
     {
         return Play(scene, commands).Split("== ").Skip(1).ToArray();
+    }
+
+    static int FreePort()
+    {
+        var listener = new TcpListener(IPAddress.Loopback, 0);
+        listener.Start();
+        var port = ((IPEndPoint)listener.LocalEndpoint).Port;
+        listener.Stop();
+        return port;
     }
 
     // Saved progress, as "key<TAB>int<TAB>value" lines.
