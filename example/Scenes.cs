@@ -115,7 +115,8 @@ public static class Scenes
         Obj("heal", new Button { onClick = darah.RECODARAH });
         var bonus = Off(Obj("bonus", Label("+50"), new hilangdetik { dapettambahan = true, dapetscore = true }));
         var questions = new[] { Obj("q1"), Off(Obj("q2")), Off(Obj("q3")) };
-        var gameover = Off(Obj("gameover"));
+        var buttons = new menu { sceneganti = mode.select };
+        var gameover = Off(Obj("gameover", new Animator(), new tampil(), buttons));
         var finish = Off(Obj("finish"));
         for (int q = 0; q < 3; q++)
         {
@@ -132,10 +133,6 @@ public static class Scenes
         }
         lives.AddComponent(darah).gameover = gameover;
 
-        var buttons = new menu { sceneganti = mode.select };
-        gameover.AddComponent(new Animator());
-        gameover.AddComponent(new tampil());
-        gameover.AddComponent(buttons);
         Obj(gameover, "retry", new Button { onClick = buttons.RetryChallange });
         Obj(gameover, "exit", new Button { onClick = buttons.gantiScene });
         var online = Obj(gameover, "online");
