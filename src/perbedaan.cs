@@ -35,8 +35,7 @@ public class perbedaan : MonoBehaviour {
 	}
     void OnDestroy()
     {
-        // Saving on destroy writes the static values, so a KEMBALIKENOL reset done earlier in the
-        // same scene gets overwritten here.
+        // Saving on destroy writes the static values, which KEMBALIKENOL zeroes along with the prefs.
         PlayerPrefs.SetInt("Pa",TextA);
         PlayerPrefs.SetInt("Pb",TextB);
         PlayerPrefs.SetInt("Pc",TextC);
@@ -76,33 +75,39 @@ public class perbedaan : MonoBehaviour {
         }
 	}
     /// <summary>
-    /// Clears the saved score only for the levels whose flags are set. The in-memory static
-    /// counters are left as they are.
+    /// Clears the saved score and the in-memory static counter only for the levels whose flags are
+    /// set.
     /// </summary>
     public void KEMBALIKENOL()
     {
         if (lvlsatu)
         {
+            TextA = 0;
             PlayerPrefs.SetInt("Pa", 0);
         }
         if (lvldua)
         {
+            TextB = 0;
             PlayerPrefs.SetInt("Pb", 0);
         }
         if (lvltiga)
         {
+            TextC = 0;
             PlayerPrefs.SetInt("Pc", 0);
         }
         if (lvlempat)
         {
+            TextD = 0;
             PlayerPrefs.SetInt("Pd", 0);
         }
         if (lvllima)
         {
+            TextE = 0;
             PlayerPrefs.SetInt("Pe", 0);
         }
         if (lvlenam)
         {
+            TextF = 0;
             PlayerPrefs.SetInt("Pf", 0);
         }
     }

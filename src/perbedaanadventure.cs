@@ -36,8 +36,7 @@ public class perbedaanadventure : MonoBehaviour {
 	}
     void OnDestroy()
     {
-        // Written when this object is destroyed, which overrides any prefs that KEMBALIKENOL set
-        // earlier in this scene.
+        // Written when this object is destroyed; KEMBALIKENOL zeroes these values as well as the prefs.
         PlayerPrefs.SetInt("PerbedaADa",TextA);
         PlayerPrefs.SetInt("PerbedaADb",TextB);
         PlayerPrefs.SetInt("PerbedaADc",TextC);
@@ -78,33 +77,38 @@ public class perbedaanadventure : MonoBehaviour {
         }
 	}
     /// <summary>
-    /// Resets only the saved prefs for the flagged levels. The static counters are not changed
-    /// here.
+    /// Resets the saved prefs and the static counters of the flagged levels.
     /// </summary>
     public void KEMBALIKENOL()
     {
         if (lvlsatu)
         {
+            TextA = 0;
             PlayerPrefs.SetInt("PerbedaADa", 0);
         }
         if (lvldua)
         {
+            TextB = 0;
             PlayerPrefs.SetInt("PerbedaADb", 0);
         }
         if (lvltiga)
         {
+            TextC = 0;
             PlayerPrefs.SetInt("PerbedaADc", 0);
         }
         if (lvlempat)
         {
+            TextD = 0;
             PlayerPrefs.SetInt("PerbedaADd", 0);
         }
         if (lvllima)
         {
+            TextE = 0;
             PlayerPrefs.SetInt("PerbedaADe", 0);
         }
         if (lvlenam)
         {
+            TextF = 0;
             PlayerPrefs.SetInt("PerbedaADf", 0);
         }
     }

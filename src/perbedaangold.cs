@@ -35,8 +35,7 @@ public class perbedaangold : MonoBehaviour {
 	}
     void OnDestroy()
     {
-        // Saving happens on destroy and writes the in-memory values over anything KEMBALIKENOL
-        // stored in this scene.
+        // Saving happens on destroy and writes the in-memory values, which KEMBALIKENOL zeroes too.
         PlayerPrefs.SetInt("perbedaGDa",TextA);
         PlayerPrefs.SetInt("perbedaGDb",TextB);
         PlayerPrefs.SetInt("perbedaGDc",TextC);
@@ -76,33 +75,38 @@ public class perbedaangold : MonoBehaviour {
         }
 	}
     /// <summary>
-    /// Only the saved prefs for the flagged levels are zeroed. The static fields are left as they
-    /// are.
+    /// The saved prefs and the static fields of the flagged levels are zeroed.
     /// </summary>
     public void KEMBALIKENOL()
     {
         if (lvlsatu)
         {
+            TextA = 0;
             PlayerPrefs.SetInt("perbedaGDa", 0);
         }
         if (lvldua)
         {
+            TextB = 0;
             PlayerPrefs.SetInt("perbedaGDb", 0);
         }
         if (lvltiga)
         {
+            TextC = 0;
             PlayerPrefs.SetInt("perbedaGDc", 0);
         }
         if (lvlempat)
         {
+            TextD = 0;
             PlayerPrefs.SetInt("perbedaGDd", 0);
         }
         if (lvllima)
         {
+            TextE = 0;
             PlayerPrefs.SetInt("perbedaGDe", 0);
         }
         if (lvlenam)
         {
+            TextF = 0;
             PlayerPrefs.SetInt("perbedaGDf", 0);
         }
     }
