@@ -5,7 +5,7 @@ public class Toast {
     public static int LENGTH_SHORT;
 	public static void showText(string message,int duration)
 	{
-		// Only the constructor's effect matters; the reference is not kept, and LENGTH_SHORT is 0.
-		AndroidJavaObject toast=new AndroidJavaObject("admob.admob",message,duration);
+		// Making the Java object shows the toast; LENGTH_SHORT is 0.
+		new AndroidJavaObject("admob.admob",message,duration);
 	}
 }
