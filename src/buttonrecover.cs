@@ -31,17 +31,17 @@ public class buttonrecover : MonoBehaviour
     {
 
         string html = string.Empty;
-        System.Net.HttpWebRequest req = (System.Net.HttpWebRequest)System.Net.WebRequest.Create(resource);
+        HttpWebRequest req = (HttpWebRequest)WebRequest.Create(resource);
         try
         {
 
-            using (System.Net.HttpWebResponse resp = (System.Net.HttpWebResponse)req.GetResponse())
+            using (HttpWebResponse resp = (HttpWebResponse)req.GetResponse())
             {
                 // Only a status from 200 to 298 is read; any other status leaves the result empty.
                 bool isSuccess = (int)resp.StatusCode < 299 && (int)resp.StatusCode >= 200;
                 if (isSuccess)
                 {
-                    using (System.IO.StreamReader reader = new System.IO.StreamReader(resp.GetResponseStream()))
+                    using (StreamReader reader = new StreamReader(resp.GetResponseStream()))
                     {
                         char[] cs = new char[80];
                         // One Read may fill fewer than 80; unfilled slots stay '\0' and are
