@@ -47,7 +47,7 @@ public class jawabangold : MonoBehaviour
         {
             btn.interactable = false;
         }
-        if ((Darah.benarseratus >= 1))
+        if (Darah.benarseratus >= 1)
         {
             Darah.benarseratus = 0;
             next.SetActive(true);

@@ -48,7 +48,7 @@ public class jawabansb : MonoBehaviour
         {
             btn.interactable = false;
         }
-        if ((Darah.benarseratus >= 1))
+        if (Darah.benarseratus >= 1)
         {
             Darah.benarseratus = 0;
             next.SetActive(true);
