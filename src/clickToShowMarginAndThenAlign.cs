@@ -7,7 +7,7 @@ public class clickToShowMarginAndThenAlign : MonoBehaviour {
         if (vnt != null) {
             vnt.setMargins(0.1F, 0F);
             // Margins go first, then one bottom-align rule; the count matches the array length.
-            vnt.setRules(new AdmobVNTIS.Rules[1] { AdmobVNTIS.Rules.ALIGN_PARENT_BOTTOM }, 1);
+            vnt.setRules(new AdmobVNTIS.Rules[] { AdmobVNTIS.Rules.ALIGN_PARENT_BOTTOM }, 1);
             Toast.showText("You've just clicked margin&align", Toast.LENGTH_SHORT);
         }
     }
