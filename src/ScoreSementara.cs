@@ -25,6 +25,6 @@ public class ScoreSementara : MonoBehaviour {
     {
         // Copied every frame, so the reset in Awake lasts only until the first Update.
         scoreS = score.scoree;
-        text.text = string.Empty + scoreS;
+        text.text = scoreS.ToString();
     }
 }

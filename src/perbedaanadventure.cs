@@ -53,27 +53,27 @@ public class perbedaanadventure : MonoBehaviour {
         {
             // Each flag picks which stored count is shown. If several flags are set, the last one
             // wins.
-            text.text = string.Empty + TextA + " / 25";
+            text.text = TextA + " / 25";
         }
         if (lvldua)
         {
-            text.text = string.Empty + TextB + " / 25";
+            text.text = TextB + " / 25";
         }
         if (lvltiga)
         {
-            text.text = string.Empty + TextC + " / 25";
+            text.text = TextC + " / 25";
         }
         if (lvlempat)
         {
-            text.text = string.Empty + TextD + " / 25";
+            text.text = TextD + " / 25";
         }
         if (lvllima)
         {
-            text.text = string.Empty + TextE + " / 25";
+            text.text = TextE + " / 25";
         }
         if (lvlenam)
         {
-            text.text = string.Empty + TextF + " / 25";
+            text.text = TextF + " / 25";
         }
 	}
     /// <summary>

@@ -51,27 +51,27 @@ public class perbedaangold : MonoBehaviour {
         if (lvlsatu)
         {
             // Gold levels are shown out of 15, so TextA = 7 shows "7 / 15".
-            text.text = string.Empty + TextA + " / 15";
+            text.text = TextA + " / 15";
         }
         if (lvldua)
         {
-            text.text = string.Empty + TextB + " / 15";
+            text.text = TextB + " / 15";
         }
         if (lvltiga)
         {
-            text.text = string.Empty + TextC + " / 15";
+            text.text = TextC + " / 15";
         }
         if (lvlempat)
         {
-            text.text = string.Empty + TextD + " / 15";
+            text.text = TextD + " / 15";
         }
         if (lvllima)
         {
-            text.text = string.Empty + TextE + " / 15";
+            text.text = TextE + " / 15";
         }
         if (lvlenam)
         {
-            text.text = string.Empty + TextF + " / 15";
+            text.text = TextF + " / 15";
         }
 	}
     /// <summary>

@@ -44,15 +44,15 @@ public class score : MonoBehaviour {
       
     if(scored)
     {
-      text.text = string.Empty +scoree;
+      text.text = scoree.ToString();
     }
     if(hiscored)
     {
-        text.text = string.Empty +Hscoree;
+        text.text = Hscoree.ToString();
     }
     if(lowscored)
     {
-        text.text=string.Empty+scoresemen;
+        text.text=scoresemen.ToString();
     }
   }
 }
